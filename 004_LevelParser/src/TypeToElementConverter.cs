@@ -1,6 +1,3 @@
-using FrameworkContracts.BaseTypes;
-using FrameworkContracts.ForElement;
-using FrameworkContracts.ForVisualization;
 using IOImplementation;
 using IOInterface;
 using SaveGames;
