@@ -21,7 +21,7 @@ namespace LevelParser
         {
             // Every file in the level folder counts as a layer, but the images are opened by name
             // as 1.png to N.png, so the folder must hold only those files, numbered without gaps.
-            var layerFiles = Directory.GetFiles(@"LevelData\Definitions\Level"+ levelId);
+            var layerFiles = Directory.GetFiles(@"LevelData/Definitions/Level"+ levelId);
             var staticLights = new List<StaticLight>();
             // Builders add lights through the static collector, so the list must be registered
             // before any layer is read or converted.
@@ -49,7 +49,7 @@ namespace LevelParser
             var index = 0;
             foreach (var file in files)
             {
-                var bitimg = new Bitmap(@"LevelData\Definitions\Level" + levelId + @"\" + (index + 1) + ".png");
+                var bitimg = new Bitmap(@"LevelData/Definitions/Level" + levelId + @"/" + (index + 1) + ".png");
                 try
                 {
                     if (mdArray == null)
