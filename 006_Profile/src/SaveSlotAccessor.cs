@@ -14,7 +14,7 @@ namespace Profile
         /// <summary>
         /// The path is relative, so it resolves against the process's current working directory.
         /// </summary>
-        private const string SAVE_SLOT_PATH = "Profile\\SaveSlots.json";
+        private const string SAVE_SLOT_PATH = "Profile/SaveSlots.json";
 
         public static SaveSlot LoadSaveSlot(int id)
         {
