@@ -27,15 +27,8 @@ namespace Tests
         {
             string folder = "LevelData/Definitions/Level" + levelId;
             Directory.CreateDirectory(folder);
-            using (var bitmap = new Bitmap(pixels.GetLength(1), pixels.GetLength(0)))
+            using (var bitmap = Images.FromPixels(pixels))
             {
-                for (int y = 0; y < pixels.GetLength(0); y++)
-                {
-                    for (int x = 0; x < pixels.GetLength(1); x++)
-                    {
-                        bitmap.SetPixel(x, y, pixels[y, x]);
-                    }
-                }
                 bitmap.Save(folder + "/" + layer + ".png", ImageFormat.Png);
             }
         }

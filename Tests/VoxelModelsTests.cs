@@ -29,16 +29,9 @@ namespace Tests
 
         private static void AddImage(ZipArchive zip, string name, Color[,] pixels)
         {
-            using (var bitmap = new Bitmap(pixels.GetLength(1), pixels.GetLength(0)))
+            using (var bitmap = Images.FromPixels(pixels))
             using (var stream = zip.CreateEntry(name).Open())
             {
-                for (int y = 0; y < pixels.GetLength(0); y++)
-                {
-                    for (int x = 0; x < pixels.GetLength(1); x++)
-                    {
-                        bitmap.SetPixel(x, y, pixels[y, x]);
-                    }
-                }
                 bitmap.Save(stream, ImageFormat.Png);
             }
         }
@@ -47,6 +40,17 @@ namespace Tests
         public void LoadAllCubesThenConvertBuildsTheVisibleFacesOfEachModel()
         {
             var cubes = VoxelCubeLoader.LoadAllCubes(WriteZip()).ToList();
+
+            // Horizontal layers stack upwards; in a vertical cut the top row is the highest layer.
+            var box = cubes.Single(c => c.Name == "box").ColorCube;
+            Assert.Equal(new[] { 2, 1, 2 }, new[] { box.NumberOfLayers, box.LengthZ, box.LengthX });
+            Assert.NotNull(box.Get(1, 0, 0));
+            Assert.Null(box.Get(1, 0, 1));
+            var wall = cubes.Single(c => c.Name == "wall").ColorCube;
+            Assert.Equal(new[] { 2, 1, 1 }, new[] { wall.NumberOfLayers, wall.LengthZ, wall.LengthX });
+            Assert.NotNull(wall.Get(1, 0, 0));
+            Assert.Null(wall.Get(0, 0, 0));
+
             var prototypes = CubeToPrototypeConverter.Convert(cubes).ToDictionary(p => p.VoxelCube.Name);
 
             Assert.Equal(new[] { "box", "wall" }, prototypes.Keys.OrderBy(n => n));
@@ -55,22 +59,6 @@ namespace Tests
             var red = prototypes["box"].Polygons.First().Vertices[0].Color;
             Assert.Equal(new[] { 1f, 0f, 0f }, new[] { red.Red, red.Green, red.Blue });
             Assert.Equal(12, prototypes["wall"].Polygons.Count());
-        }
-
-        [Fact]
-        public void HorizontalLayersStackUpwardsAndVerticalCutsPutTheTopRowHighest()
-        {
-            var cubes = VoxelCubeLoader.LoadAllCubes(WriteZip()).ToDictionary(c => c.Name);
-
-            var box = cubes["box"].ColorCube;
-            Assert.Equal(new[] { 2, 1, 2 }, new[] { box.NumberOfLayers, box.LengthZ, box.LengthX });
-            Assert.NotNull(box.Get(1, 0, 0));
-            Assert.Null(box.Get(1, 0, 1));
-
-            var wall = cubes["wall"].ColorCube;
-            Assert.Equal(new[] { 2, 1, 1 }, new[] { wall.NumberOfLayers, wall.LengthZ, wall.LengthX });
-            Assert.NotNull(wall.Get(1, 0, 0));
-            Assert.Null(wall.Get(0, 0, 0));
         }
 
         [Fact]
