@@ -108,6 +108,7 @@ namespace Tests
                 .Convert(grid, -1, 1).ToList();
 
             Assert.Equal(8, elements.Count);
+            Assert.All(elements, e => Assert.Equal(Shape.Brick, e.Parameters.Shape));
             Assert.Equal(ElementTheme.Floor, elements[0].ElementTheme);
             Assert.Equal(-1, elements[0].StartPosition.PositionZ);
             var closed = (VisualParameters)elements[2].Parameters;
@@ -119,6 +120,22 @@ namespace Tests
             Assert.Equal(new[] { ElementTheme.Others, ElementTheme.Floor }, elements.Skip(4).Take(2).Select(e => e.ElementTheme).ToArray());
             Assert.Null(((VisualParameters)elements[4].Parameters).Top);
             Assert.NotNull(((VisualParameters)elements[5].Parameters).Top);
+        }
+
+        [Fact]
+        public void AVentiductOpensOnlyTowardsItsOwnEmptyOrLitWindowNeighbours()
+        {
+            var w = LevelElementType.Wall;
+            var l = LevelElementType.WindowLight;
+
+            var leftWindow = new VentiductEndingBuilder().BuildVentiductEnding(l, w, w, w, 0, 4, 2);
+            Assert.Equal(4.025, Assert.Single(leftWindow, x => x.ElementTheme == ElementTheme.Ventidact).StartPosition.PositionX, 6);
+
+            var bottomWindow = new VentiductEndingBuilder().BuildVentiductEnding(w, w, w, l, 0, 4, 2);
+            Assert.Equal(2.975, Assert.Single(bottomWindow, x => x.ElementTheme == ElementTheme.Ventidact).StartPosition.PositionY, 6);
+
+            var shell = new VentiductBuilder().BuildVentiduct(w, w, w, l, w, w, 0, 4, 2);
+            Assert.Equal(3.05, Assert.Single(shell).StartPosition.PositionY, 6);
         }
 
         [Fact]
@@ -164,7 +181,7 @@ namespace Tests
             Assert.Equal(-1, lights.Single().Direction.X);
 
             var camera = Assert.Single(new SecuritySystemBuilder().BuildSecuritySystem(e, e, w, w, 0, 0, 0));
-            Assert.Equal(Degree.NorthWest, camera.Orientation);
+            Assert.Equal(Degree.North, camera.Orientation);
             Assert.Equal(2, new SecuritySystemBuilder().BuildSecuritySystem(w, e, e, e, 0, 0, 0).Count);
 
             var medipack = Assert.Single(new MedipackBuilder().BuildMedipack(w, e, e, w, 0, 0, 0));

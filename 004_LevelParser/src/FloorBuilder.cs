@@ -22,7 +22,7 @@ namespace LevelParser
             IPhysicalParameters appearance = new PhysicalAppearance
             {
                 Height = 1.0,
-                Shape = Shape.Paraboloid,
+                Shape = Shape.Brick,
                 SideLengthX = lengthX,
                 SideLengthY = lengthZ,
                 Weight = 100

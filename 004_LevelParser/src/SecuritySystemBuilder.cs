@@ -33,8 +33,7 @@ namespace LevelParser
             }
             else if (typeRight == LevelElementType.Wall && typeBottom == LevelElementType.Wall)
             {
-                // This corner uses NorthWest, while the other three use cardinal directions.
-                list.Add(Camera(cornerY, cornerX, cornerZ, Degree.NorthWest));
+                list.Add(Camera(cornerY, cornerX, cornerZ, Degree.North));
             }
             else
             {

@@ -21,23 +21,23 @@ namespace LevelParser
             List<IElement> elementList = new List<IElement>();
             // One flat texture is shared by every face of the shell.
             string texture = "Content\\Images\\grey3.bmp";
-            if (below == LevelElementType.Empty || typeBottom == LevelElementType.WindowLight)
+            if (below == LevelElementType.Empty || below == LevelElementType.WindowLight)
             {
                 elementList.Add(Floor(cornerY, cornerX, cornerZ, texture));
             }
-            if (above == LevelElementType.Empty || typeBottom == LevelElementType.WindowLight)
+            if (above == LevelElementType.Empty || above == LevelElementType.WindowLight)
             {
                 elementList.Add(Ceiling(cornerY, cornerX, cornerZ, texture));
             }
-            if (typeLeft == LevelElementType.Empty || typeBottom == LevelElementType.WindowLight)
+            if (typeLeft == LevelElementType.Empty || typeLeft == LevelElementType.WindowLight)
             {
                 elementList.Add(Left(cornerY, cornerX, cornerZ, texture));
             }
-            if (typeRight == LevelElementType.Empty || typeBottom == LevelElementType.WindowLight)
+            if (typeRight == LevelElementType.Empty || typeRight == LevelElementType.WindowLight)
             {
                 elementList.Add(Right(cornerY, cornerX, cornerZ, texture));
             }
-            if (typeTop == LevelElementType.Empty || typeBottom == LevelElementType.WindowLight)
+            if (typeTop == LevelElementType.Empty || typeTop == LevelElementType.WindowLight)
             {
                 elementList.Add(Top(cornerY, cornerX, cornerZ, texture));
             }

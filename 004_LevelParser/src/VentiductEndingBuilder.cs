@@ -46,17 +46,16 @@ namespace LevelParser
             // Endings use an animation folder, not a single bitmap, to match IsAnimation on the
             // ending panels.
             string textureOutside = "Content\\Animations\\Ventiduct";
-            // A side can get both a wall panel and an ending panel. They sit at different depths:
-            // the wall is just outside the cell edge, and the ending is just inside it.
-            if (typeLeft == LevelElementType.Empty || typeBottom == LevelElementType.WindowLight)
+            // The wall panel sits just outside the cell edge, and the ending just inside it.
+            if (typeLeft == LevelElementType.Empty || typeLeft == LevelElementType.WindowLight)
             {
                 elementList.Add(LeftEnding(cornerY, cornerX, cornerZ, textureOutside));
             }
-            if (typeRight == LevelElementType.Empty || typeBottom == LevelElementType.WindowLight)
+            if (typeRight == LevelElementType.Empty || typeRight == LevelElementType.WindowLight)
             {
                 elementList.Add(RightEnding(cornerY, cornerX, cornerZ, textureOutside));
             }
-            if (typeTop == LevelElementType.Empty || typeBottom == LevelElementType.WindowLight)
+            if (typeTop == LevelElementType.Empty || typeTop == LevelElementType.WindowLight)
             {
                 elementList.Add(TopEnding(cornerY, cornerX, cornerZ, textureOutside));
             }

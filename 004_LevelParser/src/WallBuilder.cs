@@ -36,7 +36,7 @@ namespace LevelParser
             IPhysicalParameters appearance = new PhysicalAppearance
             {
                 Height = 1,
-                Shape = Shape.Paraboloid,
+                Shape = Shape.Brick,
                 SideLengthX = 1,
                 SideLengthY = 1,
                 Weight = 100
