@@ -48,14 +48,15 @@ namespace Profile
                 return;
             string json = File.ReadAllText(SAVE_SLOT_PATH);
             var SaveSlotJson = JsonConvert.DeserializeObject<SaveFile>(json);
-            // A file with no slots gets twenty empty slots before storing, so ids 1 to 20 can be
-            // written.
-            if (null == SaveSlotJson.Slots || 0 == SaveSlotJson.Slots.Length)
+            // A file with fewer slots than the id is filled up to twenty slots, keeping the stored
+            // ones, so ids 1 to 20 can be written.
+            if (null == SaveSlotJson.Slots || SaveSlotJson.Slots.Length < id)
             {
+                SaveSlot[] storedSlots = SaveSlotJson.Slots ?? new SaveSlot[0];
                 SaveSlotJson.Slots = new SaveSlot[20];
                 for (int i = 0; i < 20; i++)
                 {
-                    SaveSlotJson.Slots[i] = new SaveSlot
+                    SaveSlotJson.Slots[i] = i < storedSlots.Length ? storedSlots[i] : new SaveSlot
                     {
                         Empty = true
                     };
