@@ -51,25 +51,27 @@ namespace VoxelModels
                     for (int i = 1; i <= models[path] ; i++)
                     {
                         string fileName = path + "/" + i.ToString("d") + ".png";
-                        Bitmap image = new Bitmap(zip.GetEntry(fileName).Open());
-
-                        // The grid is sized from the first slice only. A later slice that is
-                        // larger would index past the grid inside Add.
-                        if (i == 1)
+                        using (var stream = zip.GetEntry(fileName).Open())
+                        using (Bitmap image = new Bitmap(stream))
                         {
-                            //first iamge so we have to create the color cube
-                            if (horizontalBitmap)
+                            // The grid is sized from the first slice only. A later slice that is
+                            // larger would index past the grid inside Add.
+                            if (i == 1)
                             {
-                                voxelCube.ColorCube = new MultiDimArray(models[path], image.Width, image.Height);
+                                //first iamge so we have to create the color cube
+                                if (horizontalBitmap)
+                                {
+                                    voxelCube.ColorCube = new MultiDimArray(models[path], image.Width, image.Height);
+                                }
+                                else
+                                {
+                                    voxelCube.ColorCube = new MultiDimArray(image.Height, image.Width, models[path]);
+                                }
                             }
-                            else
-                            {
-                                voxelCube.ColorCube = new MultiDimArray(image.Height, image.Width, models[path]);
-                            }
+                            //find the z value
+                            int z = i - 1;
+                            AddBitmapToCube(voxelCube, image, z, horizontalBitmap);
                         }
-                        //find the z value
-                        int z = i - 1;
-                        AddBitmapToCube(voxelCube, image, z, horizontalBitmap);
                     }
                     
                 }
