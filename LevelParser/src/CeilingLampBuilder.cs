@@ -17,7 +17,7 @@ namespace LevelParser
         public List<IElement> BuildLamp(double cornerY, int cornerX, int cornerZ, string texture,
             LightByLevelIdPovider lightByLevelIdPovider)
         {
-            var physicalAccess = new PhysicalAppearance
+            var physicalAppearance = new PhysicalAppearance
             {
                 Height = 0.05,
                 Shape = Shape.Brick,
@@ -26,7 +26,7 @@ namespace LevelParser
                 Weight = 100
             };
 
-            var visualParameters = new VisualParameters(physicalAccess)
+            var visualParameters = new VisualParameters(physicalAppearance)
             {
 
                 TextureFolder = texture,

@@ -16,7 +16,7 @@ namespace LevelParser
     {
         public List<IElement> BuildSign(double cornerY, int cornerX, int cornerZ, string texture)
         {
-            var physicalAccess = new PhysicalAppearance
+            var physicalAppearance = new PhysicalAppearance
             {
                 Height = 0.2,
                 Shape = Shape.Brick,
@@ -25,7 +25,7 @@ namespace LevelParser
                 Weight = 100
             };
 
-            var visualParameters = new VisualParameters(physicalAccess)
+            var visualParameters = new VisualParameters(physicalAppearance)
             {
                 TextureFolder = texture,
             };

@@ -66,12 +66,12 @@ namespace LevelParser
         /// </summary>
         private void Scale(ISide side, double cornerX, double cornerZ, double scaleX, double scaleY)
         {
-            List<ITextureCoordinate> temp = new List<ITextureCoordinate>();
-            temp.Add(side.TexCoord1);
-            temp.Add(side.TexCoord2);
-            temp.Add(side.TexCoord3);
-            temp.Add(side.TexCoord4);
-            foreach (ITextureCoordinate t in temp)
+            List<ITextureCoordinate> coordinates = new List<ITextureCoordinate>();
+            coordinates.Add(side.TexCoord1);
+            coordinates.Add(side.TexCoord2);
+            coordinates.Add(side.TexCoord3);
+            coordinates.Add(side.TexCoord4);
+            foreach (ITextureCoordinate t in coordinates)
             {
                 t.X += cornerX;
                 t.Y += cornerZ;

@@ -15,7 +15,7 @@ namespace LevelParser
         public List<IElement> BuildMedipack(LevelElementType typeLeft, LevelElementType typeTop,
             LevelElementType typeRight, LevelElementType typeBottom, double cornerY, int cornerX, int cornerZ)
         {
-            var physicalAccess = new PhysicalAppearance
+            var physicalAppearance = new PhysicalAppearance
             {
                 Height = 1,
                 Shape = Shape.Brick,
@@ -24,7 +24,7 @@ namespace LevelParser
                 Weight = 500
             };
 
-            var visualParameters = new VisualParameters(physicalAccess)
+            var visualParameters = new VisualParameters(physicalAppearance)
             {
                 TextureFolder = "Content\\Images\\medipack.bmp"
             };

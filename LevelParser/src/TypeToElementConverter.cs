@@ -65,10 +65,10 @@ namespace LevelParser
                     return new LightSwitchBuilder().BuildLightSwitch(typeLeft, typeTop, typeRight, typeBottom, cornerY, cornerX, cornerZ);
                 case LevelElementType.FixBox:
                     elementTheme = ElementTheme.Stone;
-                    var uni = _textureProvider.getBox();
-                    visualParams.TextureFolder = uni.Texture;
-                    visualParams.SecondaryTexture = uni.SecondaryTexture;
-                    visualParams.Material = uni.Material;
+                    var box = _textureProvider.getBox();
+                    visualParams.TextureFolder = box.Texture;
+                    visualParams.SecondaryTexture = box.SecondaryTexture;
+                    visualParams.Material = box.Material;
                     break;
                 case LevelElementType.ClosedDoor:
                     var result = new DoorBuilder().BuildDoor(typeLeft, typeTop, typeRight, typeBottom, cornerY, cornerX, cornerZ);

@@ -17,7 +17,7 @@ namespace LevelParser
         public List<IElement> BuildMachine(LevelElementType typeLeft, LevelElementType typeTop,
             LevelElementType typeRight, LevelElementType typeBottom, double cornerY, int cornerX, int cornerZ)
         {
-            var physicalAccess = new PhysicalAppearance
+            var physicalAppearance = new PhysicalAppearance
             {
                 Height = 2,
                 Shape = Shape.Brick,
@@ -26,7 +26,7 @@ namespace LevelParser
                 Weight = 500
             };
 
-            var visualParameters = new VisualParameters(physicalAccess)
+            var visualParameters = new VisualParameters(physicalAppearance)
             {
                 TextureFolder = "Content\\Images\\karena.bmp"
             };
@@ -41,7 +41,7 @@ namespace LevelParser
             visualParameters.NegativeX = null;
             visualParameters.Top = null;
 
-            var visualParameters2 = new VisualParameters(physicalAccess)
+            var visualParameters2 = new VisualParameters(physicalAppearance)
             {
                 TextureFolder = "Content\\Images\\karena.bmp"
             };

@@ -180,7 +180,7 @@ namespace LevelParser
             {
                 return;
             }
-            List<ITextureCoordinate> temp = new List<ITextureCoordinate>
+            List<ITextureCoordinate> coordinates = new List<ITextureCoordinate>
             {
                 side.TexCoord1,
                 side.TexCoord2,
@@ -193,7 +193,7 @@ namespace LevelParser
             {
                 cornerY -= scaleY;
             }
-            foreach (ITextureCoordinate t in temp)
+            foreach (ITextureCoordinate t in coordinates)
             {
                 t.X += cornerX;
                 t.Y += scaleY - cornerY;
@@ -213,7 +213,7 @@ namespace LevelParser
             {
                 return;
             }
-            List<ITextureCoordinate> temp = new List<ITextureCoordinate>
+            List<ITextureCoordinate> coordinates = new List<ITextureCoordinate>
             {
                 side.TexCoord1,
                 side.TexCoord2,
@@ -224,7 +224,7 @@ namespace LevelParser
             {
                 cornerZ -= scaleY;
             }
-            foreach (ITextureCoordinate t in temp)
+            foreach (ITextureCoordinate t in coordinates)
             {
                 t.X += cornerX;
                 t.Y += scaleY - cornerZ;

@@ -12,22 +12,22 @@ namespace Math
         /// </summary>
         public Normal CalculateNormal(Vector3D vectorOne, Vector3D vectorTwo)
         {
-            Vector3D normalVecotr = new Vector3D
+            Vector3D normalVector = new Vector3D
             {
                 X = vectorOne.Y * vectorTwo.Z - vectorOne.Z * vectorTwo.Y,
                 Y = vectorOne.Z * vectorTwo.X - vectorOne.X * vectorTwo.Z,
                 Z = vectorOne.X * vectorTwo.Y - vectorOne.Y * vectorTwo.X
             };
 
-            normalVecotr.CalculateUnitLength();
+            normalVector.CalculateUnitLength();
 
             // Negating the vector reverses the usual right-hand orientation. The cast to float
             // drops double precision.
             Normal normal = new Normal
             {
-                X = (float)normalVecotr.X * -1,
-                Y = (float)normalVecotr.Y * -1,
-                Z = (float)normalVecotr.Z * -1
+                X = (float)normalVector.X * -1,
+                Y = (float)normalVector.Y * -1,
+                Z = (float)normalVector.Z * -1
             };
 
             return normal;

@@ -19,12 +19,12 @@ namespace Profile
         public static SaveSlot LoadSaveSlot(int id)
         {
             string json = File.ReadAllText(SAVE_SLOT_PATH);
-            var SaveSlotJson = JsonConvert.DeserializeObject<SaveFile>(json);
+            var saveFile = JsonConvert.DeserializeObject<SaveFile>(json);
             // Ids are 1-based; id 0, a negative id, an id past the end, or a file with no slots
             // yields null.
-            if (id >= 1 && null != SaveSlotJson.Slots && SaveSlotJson.Slots.Length >= id)
+            if (id >= 1 && null != saveFile.Slots && saveFile.Slots.Length >= id)
             {
-                return SaveSlotJson.Slots[id - 1];
+                return saveFile.Slots[id - 1];
             }
             else return null;
 
@@ -47,24 +47,24 @@ namespace Profile
             if (!File.Exists(SAVE_SLOT_PATH))
                 return;
             string json = File.ReadAllText(SAVE_SLOT_PATH);
-            var SaveSlotJson = JsonConvert.DeserializeObject<SaveFile>(json);
+            var saveFile = JsonConvert.DeserializeObject<SaveFile>(json);
             // A file with fewer slots than the id is filled up to twenty slots, keeping the stored
             // ones, so ids 1 to 20 can be written.
-            if (null == SaveSlotJson.Slots || SaveSlotJson.Slots.Length < id)
+            if (null == saveFile.Slots || saveFile.Slots.Length < id)
             {
-                SaveSlot[] storedSlots = SaveSlotJson.Slots ?? new SaveSlot[0];
-                SaveSlotJson.Slots = new SaveSlot[20];
+                SaveSlot[] storedSlots = saveFile.Slots ?? new SaveSlot[0];
+                saveFile.Slots = new SaveSlot[20];
                 for (int i = 0; i < 20; i++)
                 {
-                    SaveSlotJson.Slots[i] = i < storedSlots.Length ? storedSlots[i] : new SaveSlot
+                    saveFile.Slots[i] = i < storedSlots.Length ? storedSlots[i] : new SaveSlot
                     {
                         Empty = true
                     };
                 }
             }
             // The 1-based id maps to index id - 1, so id 20 writes index 19.
-            SaveSlotJson.Slots[id - 1] = saveSlot;
-            File.WriteAllText(SAVE_SLOT_PATH, JsonConvert.SerializeObject(SaveSlotJson));
+            saveFile.Slots[id - 1] = saveSlot;
+            File.WriteAllText(SAVE_SLOT_PATH, JsonConvert.SerializeObject(saveFile));
 
         }
     }

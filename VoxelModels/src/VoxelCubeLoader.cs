@@ -80,29 +80,28 @@ namespace VoxelModels
         }
 
         /// <summary>
-        /// Here the loop variable x walks image rows and y walks image columns, so the names do not
-        /// match the grid axes they fill.
+        /// Image columns fill X. Rows fill Z in a horizontal layer and the layers of a vertical cut.
         /// </summary>
         private static void AddBitmapToCube(VoxelCube voxelCube, Bitmap bitmap, int z, bool horizontalBitmap)
         {
-            for (int x = 0; x < bitmap.Height; x++)
+            for (int row = 0; row < bitmap.Height; row++)
             {
-                for (int y = 0; y < bitmap.Width; y++)
+                for (int column = 0; column < bitmap.Width; column++)
                 {
-                    Color pixel = bitmap.GetPixel(y, x);
+                    Color pixel = bitmap.GetPixel(column, row);
                     // Pure white pixels (brightness 1) are treated as empty. Every other colour,
                     // including black, becomes a voxel.
                     if (pixel.GetBrightness()<1)
                     {
                         if (horizontalBitmap)
                         {
-                            voxelCube.ColorCube.Add(z, x, y, new Color3f { Red = pixel.R / 255.0f, Green = pixel.G / 255.0f, Blue = pixel.B / 255.0f });
+                            voxelCube.ColorCube.Add(z, row, column, new Color3f { Red = pixel.R / 255.0f, Green = pixel.G / 255.0f, Blue = pixel.B / 255.0f });
                         }
                         else
                         {
                             // Image rows run top-down, so row 0 maps to the highest layer. For
                             // example, with a height of 16, row 0 becomes layer 15.
-                            voxelCube.ColorCube.Add(bitmap.Height - 1 - x, z, y, new Color3f { Red = pixel.R / 255.0f, Green = pixel.G / 255.0f, Blue = pixel.B / 255.0f });
+                            voxelCube.ColorCube.Add(bitmap.Height - 1 - row, z, column, new Color3f { Red = pixel.R / 255.0f, Green = pixel.G / 255.0f, Blue = pixel.B / 255.0f });
                         }
                     }
                 }
