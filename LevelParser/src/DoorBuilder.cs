@@ -16,8 +16,8 @@ namespace LevelParser
                     SideLengthY = 1,
                     Weight = 100.0
                 });
-            ((IOImplementation.PhysicalAppearance)visualParams).SideLengthY = 0.06;
-            ((IOImplementation.PhysicalAppearance)visualParams).Height = 2.0;
+            visualParams.SideLengthY = 0.06;
+            visualParams.Height = 2.0;
             visualParams.Bottom = null;
             visualParams.NegativeX = null;
             visualParams.PositiveX = null;

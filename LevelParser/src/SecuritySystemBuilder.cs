@@ -48,7 +48,6 @@ namespace LevelParser
 
         private IElement Camera(double cornerY, int cornerX, int cornerZ, Degree degree)
         {
-            string texture = @"Content\Images\fernseher.png";
             VisualParameters parameters = new VisualParameters(new PhysicalAppearance()
             {
                 Height = 1,
@@ -58,7 +57,7 @@ namespace LevelParser
                 Weight = 100
             });
 
-            parameters.TextureFolder = texture;
+            parameters.TextureFolder = @"Content\Images\fernseher.png";
 
             return new ElementImplementation
             {
@@ -71,8 +70,6 @@ namespace LevelParser
 
         private IElement Monitor(double cornerY, int cornerX, int cornerZ)
         {
-            string texture = @"Content\Images\blue.bmp";
-
             VisualParameters parameters = new VisualParameters(new PhysicalAppearance()
             {
                 Height = 0.61,
@@ -81,7 +78,7 @@ namespace LevelParser
                 SideLengthY = 1,
                 Weight = 100
             });
-            parameters.TextureFolder = texture;
+            parameters.TextureFolder = @"Content\Images\blue.bmp";
             parameters.Bottom = null;
             parameters.NegativeX = null;
             parameters.PositiveX = null;
@@ -139,7 +136,6 @@ namespace LevelParser
 
         private IElement Frame(double cornerY, int cornerX, int cornerZ)
         {
-            string texture = @"Content\Images\fernseher.png";
             VisualParameters parameters = new VisualParameters(new PhysicalAppearance()
             {
                 Height = 2,
@@ -148,7 +144,7 @@ namespace LevelParser
                 SideLengthY = 1,
                 Weight = 100
             });
-            parameters.TextureFolder = texture;
+            parameters.TextureFolder = @"Content\Images\fernseher.png";
 
             parameters.Bottom = null;
 

@@ -68,17 +68,17 @@ namespace LevelParser
                 parameters.Bottom = null;
             }
             // One factor is used for both axes, so the texture tiles evenly.
-            float tempScaleFactor = (float)wallEffect.ScaleFactor;
+            double scaleFactor = wallEffect.ScaleFactor;
             // Scaling changes the shared side objects. It must run before they are copied into
             // sidesOnly and topBottomOnly, which reuse the same instances.
-            ScaleFloorAndCeiling(parameters.Bottom, cornerX, cornerZ, tempScaleFactor, tempScaleFactor);
-            ScaleFloorAndCeiling(parameters.Top, cornerX, cornerZ, tempScaleFactor, tempScaleFactor);
+            ScaleFloorAndCeiling(parameters.Bottom, cornerX, cornerZ, scaleFactor, scaleFactor);
+            ScaleFloorAndCeiling(parameters.Top, cornerX, cornerZ, scaleFactor, scaleFactor);
             // Opposite faces get the corner with opposite signs, so the texture runs in a
             // consistent direction when each face is seen from outside.
-            ScaleWallSide(parameters.NegativeZ, -cornerX, cornerY, tempScaleFactor, tempScaleFactor); //North
-            ScaleWallSide(parameters.PositiveZ, cornerX, cornerY, tempScaleFactor, tempScaleFactor);  //South
-            ScaleWallSide(parameters.NegativeX, cornerZ, cornerY, tempScaleFactor, tempScaleFactor);  //West
-            ScaleWallSide(parameters.PositiveX, -cornerZ, cornerY, tempScaleFactor, tempScaleFactor); //East
+            ScaleWallSide(parameters.NegativeZ, -cornerX, cornerY, scaleFactor, scaleFactor); //North
+            ScaleWallSide(parameters.PositiveZ, cornerX, cornerY, scaleFactor, scaleFactor);  //South
+            ScaleWallSide(parameters.NegativeX, cornerZ, cornerY, scaleFactor, scaleFactor);  //West
+            ScaleWallSide(parameters.PositiveX, -cornerZ, cornerY, scaleFactor, scaleFactor); //East
 
             // With no horizontal face, or only a bottom face on the ground level, a single element
             // holds everything with the wall texture.

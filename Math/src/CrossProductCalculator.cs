@@ -23,14 +23,12 @@ namespace Math
 
             // Negating the vector reverses the usual right-hand orientation. The cast to float
             // drops double precision.
-            Normal normal = new Normal
+            return new Normal
             {
                 X = (float)normalVector.X * -1,
                 Y = (float)normalVector.Y * -1,
                 Z = (float)normalVector.Z * -1
             };
-
-            return normal;
         }
 
         /// <summary>
